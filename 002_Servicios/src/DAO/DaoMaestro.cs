@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Reflection;
-using Utilidades;
 
 namespace Servicios.DAO
 {

@@ -2,6 +2,7 @@ using frmInterfaz;
 using Newtonsoft.Json;
 using RestSharp;
 using Servicios.Clases;
+using Afiliacion = Servicios.Clases.Afiliacion;
 using System;
 using System.Collections.Generic;
 using System.Device.Location;
@@ -171,7 +172,7 @@ namespace Servicios.Servicio
                 request.AddParameter("userName", global::Clases.Modulo.userNameUrl, ParameterType.GetOrPost);
                 request.AddParameter("password", global::Clases.Modulo.passwordUrl, ParameterType.GetOrPost);
 
-                var response = await options.PostAsync(request);
+                var response = await options.ExecutePostAsync(request);
                 global::Clases.Modulo.Log.Info("ApiGetToken" + response);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
