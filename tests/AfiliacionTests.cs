@@ -2,6 +2,7 @@ using Clases;
 using Servicios.Clases;
 using Servicios.DAO;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests
@@ -9,14 +10,14 @@ namespace Tests
     public class AfiliacionTests : Base
     {
         [Fact]
-        public void TokenSoloConLaClaveCorrecta()
+        public async Task TokenSoloConLaClaveCorrecta()
         {
             Assert.NotEqual("", Modulo.Token);
             string clave = Modulo.passwordUrl;
             Modulo.passwordUrl = "otra";
             try
             {
-                Assert.Equal("El token no pudo obtenerse, proceso terminado.", Servicio.ApiGetToken().Result);
+                Assert.Equal("El token no pudo obtenerse, proceso terminado.", await Servicio.ApiGetToken());
             }
             finally
             {
@@ -25,35 +26,37 @@ namespace Tests
         }
 
         [Fact]
-        public void AfiliacionGuardadaYVerificada()
+        public async Task AfiliacionGuardadaYVerificada()
         {
             foreach (string dispositivo in new[] { "PRIMERO", Model.DeviceIdentifier })
             {
-                Assert.Equal("", Servicio.ApiAfiliar(Afiliacion(dispositivo)).Result);
+                Assert.Equal("", await Servicio.ApiAfiliar(Afiliacion(dispositivo)));
                 Assert.Equal(1, new DaoMaestro().AgregarAfiliacion(Afiliacion(dispositivo)));
             }
             var guardada = Assert.Single(new DaoConsulta().ListAfiliacion());
             Assert.Equal(Model.DeviceIdentifier, guardada.deviceIdentifier);
 
-            Assert.Equal("ACTIVE", Servicio.ApiVerificarAfiliacion(guardada).Result[1]);
+            Assert.Equal("ACTIVE", (await Servicio.ApiVerificarAfiliacion(guardada))[1]);
             guardada.deviceIdentifier = "DESCONOCIDO";
-            Assert.True(Servicio.ApiVerificarAfiliacion(guardada).Result.ContainsKey(0));
+            Assert.True((await Servicio.ApiVerificarAfiliacion(guardada)).ContainsKey(0));
         }
 
         [Fact]
-        public void AfiliarSinCodigoContableDaLaValidacion()
+        public async Task AfiliarSinCodigoContableDaLaValidacion()
         {
             var afiliacion = Afiliacion(Model.DeviceIdentifier);
             afiliacion.accountingCode = null;
-            Assert.Equal("El campo accountingCode es requerido.", Servicio.ApiAfiliar(afiliacion).Result);
+            Assert.Equal("El campo accountingCode es requerido.", await Servicio.ApiAfiliar(afiliacion));
         }
 
         [Fact]
-        public void BancosDelProveedorYGuardados()
+        public async Task BancosDelProveedorYGuardados()
         {
-            Servicio.ApiAfiliar(Afiliacion(Model.DeviceIdentifier)).Wait();
+            await Servicio.ApiAfiliar(Afiliacion(Model.DeviceIdentifier));
             var banco = new Banco { CommercialIdentifier = Model.CommercialIdentifier, DeviceIdentifier = Model.DeviceIdentifier };
-            Assert.Contains(Servicio.Apibancos(banco).Result, b => b.Code == "0134" && b.Name == "Banesco");
+            Assert.Contains(await Servicio.Apibancos(banco), b => b.Code == "0134" && b.Name == "Banesco");
+            banco.DeviceIdentifier = "NO AFILIADO";
+            Assert.Null(await Servicio.Apibancos(banco));
 
             var dao = new DaoMaestro();
             dao.AgregarBanco(new Banco { Name = "Viejo", Code = "0001" });

@@ -4,6 +4,7 @@ using Servicios.Clases;
 using Servicios.Servicio;
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -43,10 +44,10 @@ namespace Tests
             deviceIdentifier = dispositivo, deviceName = "CAJA1", deviceType = "PC"
         };
 
-        protected string Pagar()
+        protected async Task<string> Pagar()
         {
-            Assert.Equal("", Servicio.ApiAfiliar(Afiliacion(Model.DeviceIdentifier)).Result);
-            var pagado = Servicio.ApiAPagar(Pago("150.75")).Result;
+            Assert.Equal("", await Servicio.ApiAfiliar(Afiliacion(Model.DeviceIdentifier)));
+            var pagado = await Servicio.ApiAPagar(Pago("150.75"));
             Assert.Equal("", pagado[false]);
             return pagado[true];
         }

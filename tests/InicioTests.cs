@@ -4,6 +4,7 @@ using Servicios.DAO;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,11 +13,12 @@ namespace Tests
     public class InicioTests : Base
     {
         [Fact]
-        public void ReporteSinVentanaAfiliaEsteEquipoYEscribeOK()
+        public async Task ReporteSinVentanaAfiliaEsteEquipoYEscribeOK()
         {
-            Pagar();
+            await Pagar();
             string[] argumentos = { "3", "0", "", "E01", "C01", Model.NombreArchivo, Model.DirectorioTemporal,
                 Model.DirectorioResultado, Model.CommercialIdentifier, Model.AccountingCode, Hoy, Hoy };
+            Modulo.ProcesoV = "VERIFICACION";
 
             typeof(frmInterfazB).Assembly.EntryPoint.Invoke(null, new object[] { argumentos });
 
@@ -56,12 +58,12 @@ namespace Tests
         }
 
         [Fact]
-        public void LocalizacionDelDispositivoODesconocida()
+        public async Task LocalizacionDelDispositivoODesconocida()
         {
             Environment.SetEnvironmentVariable("GEO_POSICION", "10.5:-66.9");
-            Assert.Equal("10.5:-66.9", Servicio.BuscarLocalizacion().Result);
+            Assert.Equal("10.5:-66.9", await Servicio.BuscarLocalizacion());
             Environment.SetEnvironmentVariable("GEO_POSICION", null);
-            Assert.Equal("0:0", Servicio.BuscarLocalizacion().Result);
+            Assert.Equal("0:0", await Servicio.BuscarLocalizacion());
         }
 
         [Fact]

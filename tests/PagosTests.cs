@@ -1,4 +1,5 @@
 using Clases;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests
@@ -6,44 +7,44 @@ namespace Tests
     public class PagosTests : Base
     {
         [Fact]
-        public void PagoAceptadoDaReferenciaYRechazadoElMensajeDelProveedor()
+        public async Task PagoAceptadoDaReferenciaYRechazadoElMensajeDelProveedor()
         {
-            Assert.Matches("^[0-9]+$", Pagar());
+            Assert.Matches("^[0-9]+$", await Pagar());
 
-            var rechazado = Servicio.ApiAPagar(Pago("-5")).Result;
+            var rechazado = await Servicio.ApiAPagar(Pago("-5"));
             Assert.False(rechazado.ContainsKey(true));
             Assert.Equal("Monto no válido.", rechazado[false]);
         }
 
         [Fact]
-        public void VerificacionDejaMontoYTransaccionOExplicaPorQueNo()
+        public async Task VerificacionDejaMontoYTransaccionOExplicaPorQueNo()
         {
             var pago = Pago(null);
-            pago.Reference = Pagar();
+            pago.Reference = await Pagar();
             pago.OperationDate = Hoy;
 
-            Assert.True(Servicio.ApiAVerificarPago(pago).Result.ContainsKey(true));
+            Assert.True((await Servicio.ApiAVerificarPago(pago)).ContainsKey(true));
             Assert.Equal("150.75", Modulo.Monto);
             Assert.Matches("^[1-9][0-9]*$", Modulo.Referencia);
 
             pago.Reference = "999";
-            Assert.Equal("No se encontró el pago con esa referencia.", Servicio.ApiAVerificarPago(pago).Result[false]);
+            Assert.Equal("No se encontró el pago con esa referencia.", (await Servicio.ApiAVerificarPago(pago))[false]);
             pago.OperationDate = "2026-14-12";
-            Assert.Equal("Fecha de operación no válida: 2026-14-12", Servicio.ApiAVerificarPago(pago).Result[false]);
+            Assert.Equal("Fecha de operación no válida: 2026-14-12", (await Servicio.ApiAVerificarPago(pago))[false]);
         }
 
         [Fact]
-        public void ReporteSegunHayaPagosEnLasFechas()
+        public async Task ReporteSegunHayaPagosEnLasFechas()
         {
-            Pagar();
+            await Pagar();
             Model.StartDate = Model.EndDate = Hoy;
-            Assert.Equal("OK", Servicio.ApiReporte(Model).Result[true]);
+            Assert.Equal("OK", (await Servicio.ApiReporte(Model))[true]);
 
             Model.StartDate = Model.EndDate = "01/01/2020";
-            Assert.Equal("No existen transacciones en este día.", Servicio.ApiReporte(Model).Result[false]);
+            Assert.Equal("No existen transacciones en este día.", (await Servicio.ApiReporte(Model))[false]);
 
             Model.StartDate = "ayer";
-            Assert.Equal("Fechas no válidas: ayer - 01/01/2020", Servicio.ApiReporte(Model).Result[false]);
+            Assert.Equal("Fechas no válidas: ayer - 01/01/2020", (await Servicio.ApiReporte(Model))[false]);
         }
     }
 }
