@@ -29,14 +29,19 @@ IResult Validacion(int status, string nombre, string mensaje) =>
 bool Afiliado(string dispositivo, string comercio) =>
     dispositivo != null && afiliaciones.TryGetValue(dispositivo, out var a) && a.commercialIdentifier == comercio;
 
-object Datos(Afiliacion a) => new
+IResult Datos(Afiliacion a, string operacion) => Results.Json(new
 {
-    a.commercialIdentifier, a.accountingCode, a.deviceIdentifier, a.deviceName, a.deviceType,
-    a.activationCode, a.activationCodeExpiration,
-    affiliationStatus = a.activationCodeExpiration > DateTime.Now
-        ? new { id = "1", name = "ACTIVE", description = "ACTIVE" }
-        : new { id = "2", name = "EXPIRED", description = "EXPIRED" }
-};
+    validation = new object[0],
+    data = new
+    {
+        a.commercialIdentifier, a.accountingCode, a.deviceIdentifier, a.deviceName, a.deviceType,
+        a.activationCode, a.activationCodeExpiration,
+        affiliationStatus = a.activationCodeExpiration > DateTime.Now
+            ? new { id = "1", name = "ACTIVE", description = "ACTIVE" }
+            : new { id = "2", name = "EXPIRED", description = "EXPIRED" }
+    },
+    operationId = Guid.NewGuid().ToString(), operationName = operacion
+});
 
 app.MapPost("/connect/token", async (HttpRequest request) =>
 {
@@ -70,7 +75,7 @@ api.MapPost("/DeviceAffiliation/Affiliation", (Afiliacion a) =>
     a.activationCode = Random.Shared.Next(100000, 999999).ToString();
     a.activationCodeExpiration = DateTime.Now.AddDays(vigenciaDias);
     lock (estado) afiliaciones[a.deviceIdentifier] = a;
-    return Results.Json(new { validation = new object[0], data = Datos(a), operationId = Guid.NewGuid().ToString(), operationName = "Affiliation" });
+    return Datos(a, "Affiliation");
 });
 
 api.MapGet("/DeviceAffiliation/GetAffiliationByDeviceIdentifier/{deviceIdentifier}", (string deviceIdentifier) =>
@@ -79,7 +84,7 @@ api.MapGet("/DeviceAffiliation/GetAffiliationByDeviceIdentifier/{deviceIdentifie
     lock (estado) afiliaciones.TryGetValue(deviceIdentifier, out a);
     return a == null
         ? Validacion(404, "deviceIdentifier", "Dispositivo no afiliado.")
-        : Results.Json(new { validation = new object[0], data = Datos(a), operationId = Guid.NewGuid().ToString(), operationName = "GetAffiliationByDeviceIdentifier" });
+        : Datos(a, "GetAffiliationByDeviceIdentifier");
 });
 
 api.MapPost("/Merchant/GetBanksAvailable", (Pago b) =>
