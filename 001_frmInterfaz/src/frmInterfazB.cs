@@ -223,9 +223,9 @@ namespace frmInterfaz
                 }
 
                 // MaxLength is 11 in the designer, so this rejects anything shorter and only
-                // exactly 11 characters pass. It also guarantees the four-character Substring
-                // below cannot run past the end.
-                if (txtTelefono.Text.Length < 11)
+                // exactly 11 characters pass, spaces aside: the number is sent trimmed. It also
+                // guarantees the Substrings below cannot run past the end.
+                if (txtTelefono.Text.Trim().Length < 11)
                 {
                     RadMessageBox.Show("No es un número celular acorde con el formato pedido.", "QUAROREN",
                         MessageBoxButtons.OK,
