@@ -29,7 +29,7 @@ namespace System.Device.Location
         public T Location { get; set; }
     }
 
-    public class GeoCoordinateWatcher
+    public class GeoCoordinateWatcher : IDisposable
     {
         public GeoPosition<GeoCoordinate> Position { get; } = new GeoPosition<GeoCoordinate> { Location = GeoCoordinate.Unknown };
 
@@ -46,5 +46,7 @@ namespace System.Device.Location
             Position.Location = new GeoCoordinate(latitud, longitud);
             return true;
         }
+
+        public void Dispose() { }
     }
 }

@@ -35,6 +35,7 @@ namespace Servicios.Servicio
             // Do not suppress prompt, and wait 1000 milliseconds to start.
             watcher.TryStart(false, TimeSpan.FromMilliseconds(1000));
             GeoCoordinate coord = watcher.Position.Location;
+            watcher.Dispose();
             if (!coord.IsUnknown)
             {
                 return string.Format("{0}:{1}", coord.Latitude, coord.Longitude);
@@ -139,7 +140,7 @@ namespace Servicios.Servicio
         {
             try
             {
-                if (Directory.Exists(ModelSpdvL.DirectorioResultado))
+                if (Directory.Exists(ModelSpdvL.DirectorioTemporal))
                 {
                     if (File.Exists(ModelSpdvL.DirectorioTemporal + "\\" + ModelSpdvL.NombreArchivo))
                     {
@@ -222,9 +223,8 @@ namespace Servicios.Servicio
                 Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Afiliacion);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
-                    // Assumes an error response has at least one validation entry; an empty list
-                    // throws instead of returning a message.
-                    if (mensaje.validation[0].message == null)
+                    // An error response without a validation entry gets the fixed message.
+                    if (mensaje.validation == null || mensaje.validation.Count == 0 || mensaje.validation[0].message == null)
                     {
                         return "Tienda no encontrada para afiliar.";
                     }
@@ -266,9 +266,9 @@ namespace Servicios.Servicio
 
                 Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Afiliacion);
 
-                // These three statuses are handled before reading data, since those responses may
-                // carry no affiliation data.
-                if ((response.StatusCode == System.Net.HttpStatusCode.NotFound) || (response.StatusCode == System.Net.HttpStatusCode.BadRequest) || (response.StatusCode == System.Net.HttpStatusCode.PreconditionFailed))
+                // These three statuses, and any other response that carries no affiliation data
+                // (an expired token, a server error), are handled before reading data.
+                if ((response.StatusCode == System.Net.HttpStatusCode.NotFound) || (response.StatusCode == System.Net.HttpStatusCode.BadRequest) || (response.StatusCode == System.Net.HttpStatusCode.PreconditionFailed) || mensaje?.data == null)
                 {
                     Mensaje.Add(0, "Pagina no encontrada para afiliación o hubo una mala respuesta.");
                 }
@@ -438,7 +438,7 @@ namespace Servicios.Servicio
                 else if (response.StatusCode == System.Net.HttpStatusCode.PreconditionFailed)
                 {
                     Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Mensaj);
-                    Mensaje.Add(false, mensaje.validation[0].message);
+                    Mensaje.Add(false, mensaje.validation?.Count > 0 ? mensaje.validation[0].message : "No se pudo realizar la operación.");
                 }
                 else
                 {
