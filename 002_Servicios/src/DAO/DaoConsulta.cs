@@ -24,13 +24,14 @@ namespace Servicios.DAO
                                                     Codigo
                                              FROM   Banco ");
 
-                SQLiteCommand command = new SQLiteCommand
+                using SQLiteConnection conexion = global::Clases.Modulo.SetConnection();
+                using SQLiteCommand command = new SQLiteCommand
                 {
                     CommandText = sqlQuery,
                     CommandType = System.Data.CommandType.Text,
-                    Connection = global::Clases.Modulo.SetConnection()
+                    Connection = conexion
                 };
-                SQLiteDataReader reader = command.ExecuteReader();
+                using SQLiteDataReader reader = command.ExecuteReader();
                 List<Banco> ListBanco = new List<Banco>();
                 while (reader.Read())
                 {
@@ -68,13 +69,14 @@ namespace Servicios.DAO
                                                     Longitude                                   
                                              FROM   Afiliacion ORDER BY Id DESC LIMIT 1 ");
 
-                SQLiteCommand command = new SQLiteCommand
+                using SQLiteConnection conexion = global::Clases.Modulo.SetConnection();
+                using SQLiteCommand command = new SQLiteCommand
                 {
                     CommandText = sqlQuery,
                     CommandType = System.Data.CommandType.Text,
-                    Connection = global::Clases.Modulo.SetConnection()
+                    Connection = conexion
                 };
-                SQLiteDataReader reader = command.ExecuteReader();
+                using SQLiteDataReader reader = command.ExecuteReader();
                 List <ModelAfiliacion> ListModelAfiliacion = new List<ModelAfiliacion>();
                 while (reader.Read())
                 {

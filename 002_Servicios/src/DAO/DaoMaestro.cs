@@ -22,10 +22,11 @@ namespace Servicios.DAO
             {
                 // Values go in as parameters, not spliced into the SQL text, so bank names
                 // containing quotes insert as written.
-                var command = new SQLiteCommand(@"INSERT INTO Banco (Nombre,
+                using SQLiteConnection conexion = Modulo.SetConnection();
+                using var command = new SQLiteCommand(@"INSERT INTO Banco (Nombre,
                                                   Codigo)  
                                            VALUES (@Nombre,
-                                                   @Codigo) ", Modulo.SetConnection());
+                                                   @Codigo) ", conexion);
                 command.Parameters.AddWithValue("@Nombre", modelBanco.Name);
                 command.Parameters.AddWithValue("@Codigo", modelBanco.Code);
                 command.CommandType = CommandType.Text;
@@ -50,7 +51,8 @@ namespace Servicios.DAO
             try
             {
 
-                var command = new SQLiteCommand(string.Format(@"DELETE FROM Banco"), Modulo.SetConnection());
+                using SQLiteConnection conexion = Modulo.SetConnection();
+                using var command = new SQLiteCommand(string.Format(@"DELETE FROM Banco"), conexion);
                 command.CommandType = CommandType.Text;
                 command.ExecuteNonQuery();
             }
@@ -69,7 +71,8 @@ namespace Servicios.DAO
         {
             try
             {
-                var command = new SQLiteCommand(@"INSERT INTO Afiliacion (CommercialIdentifier,
+                using SQLiteConnection conexion = Modulo.SetConnection();
+                using var command = new SQLiteCommand(@"INSERT INTO Afiliacion (CommercialIdentifier,
                                                        AccountingCode,
                                                        DeviceIdentifier,
                                                        DeviceName,
@@ -82,7 +85,7 @@ namespace Servicios.DAO
                                                    @DeviceName,
                                                    @DeviceType,
                                                    @Latitude,
-                                                   @Longitude) ", Modulo.SetConnection());
+                                                   @Longitude) ", conexion);
                 command.Parameters.AddWithValue("@CommercialIdentifier", modelAfiliacion.commercialIdentifier);
                 command.Parameters.AddWithValue("@AccountingCode", modelAfiliacion.accountingCode);
                 command.Parameters.AddWithValue("@DeviceIdentifier", modelAfiliacion.deviceIdentifier);
