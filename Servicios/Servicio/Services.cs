@@ -163,7 +163,7 @@ namespace Servicios.Servicio
         {
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlToken);
+                var client = new RestClient(global::Clases.Modulo.urlToken);
                 var request = new RestRequest("connect/token", Method.Post);
                 request.AddHeader("content-type", "application/x-www-form-urlencoded");
                 request.AddParameter("client_id", "swaggerUI", ParameterType.GetOrPost);
@@ -173,7 +173,7 @@ namespace Servicios.Servicio
                 request.AddParameter("userName", global::Clases.Modulo.userNameUrl, ParameterType.GetOrPost);
                 request.AddParameter("password", global::Clases.Modulo.passwordUrl, ParameterType.GetOrPost);
 
-                var response = await options.ExecutePostAsync(request);
+                var response = await client.ExecutePostAsync(request);
                 global::Clases.Modulo.Log.Info("ApiGetToken" + response);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
@@ -202,7 +202,7 @@ namespace Servicios.Servicio
         {
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/DeviceAffiliation/Affiliation");
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/DeviceAffiliation/Affiliation");
                 var request = new RestRequest();
                 request.Method = Method.Post;
                 request.AddHeader("Accept", "application/json");
@@ -212,15 +212,15 @@ namespace Servicios.Servicio
                 request.AddJsonBody(ModelAfiliacionL);
                 request.AddParameter("application/json", ModelAfiliacionL, ParameterType.RequestBody);
 
-                var response = await options.ExecuteAsync(request);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiAfiliar" + response);
 
-                string Afiliacion = response.Content;
-                global::Clases.Modulo.Log.Info("ApiAfiliar" + Afiliacion);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiAfiliar" + contenido);
 
                 // The body is deserialized before the status check, so a non-JSON error body
                 // throws and reaches the catch block.
-                Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Afiliacion);
+                Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(contenido);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
                     // An error response without a validation entry gets the fixed message.
@@ -251,20 +251,18 @@ namespace Servicios.Servicio
             Dictionary<int, string> Mensaje = new Dictionary<int, string>();
             try
             {
-                var json = JsonConvert.SerializeObject(ModelAfiliacionR);
-
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/DeviceAffiliation/GetAffiliationByDeviceIdentifier/" + ModelAfiliacionR.deviceIdentifier);
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/DeviceAffiliation/GetAffiliationByDeviceIdentifier/" + ModelAfiliacionR.deviceIdentifier);
                 var request = new RestRequest();
                 request.Method = Method.Get;
                 request.AddHeader("Authorization", "Bearer " + global::Clases.Modulo.Token);
 
-                var response = await options.ExecuteAsync(request);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + response);
 
-                string Afiliacion = response.Content;
-                global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + Afiliacion);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + contenido);
 
-                Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Afiliacion);
+                Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(contenido);
 
                 // These three statuses, and any other response that carries no affiliation data
                 // (an expired token, a server error), are handled before reading data.
@@ -306,7 +304,7 @@ namespace Servicios.Servicio
         {
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/GetBanksAvailable");
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/GetBanksAvailable");
                 var request = new RestRequest();
                 request.Method = Method.Post;
                 request.AddHeader("Authorization", "Bearer " + global::Clases.Modulo.Token);
@@ -314,15 +312,15 @@ namespace Servicios.Servicio
 
                 request.AddJsonBody(modelBanco);
 
-                var response = await options.ExecuteAsync(request);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + response);
 
-                string Afiliacion = response.Content;
-                global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + Afiliacion);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiVerificarAfiliacion" + contenido);
 
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    Bancos mensaje = System.Text.Json.JsonSerializer.Deserialize<Bancos>(Afiliacion);
+                    Bancos mensaje = System.Text.Json.JsonSerializer.Deserialize<Bancos>(contenido);
                     return mensaje.ListaBancos;
                 }
                 else
@@ -348,7 +346,7 @@ namespace Servicios.Servicio
 
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/CreateDigitalPayment");
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/CreateDigitalPayment");
                 var request = new RestRequest();
                 request.Method = Method.Post;
                 request.AddHeader("Accept", "application/json");
@@ -358,13 +356,13 @@ namespace Servicios.Servicio
                 request.AddJsonBody(Pago);
                 request.AddParameter("application/json", Pago, ParameterType.RequestBody);
 
-                var response = await options.ExecuteAsync(request);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiAPagar" + response);
 
-                string Mensaj = response.Content;
-                global::Clases.Modulo.Log.Info("ApiAPagar" + Mensaj);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiAPagar" + contenido);
 
-                ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(Mensaj);
+                ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(contenido);
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     Mensaje.Add(true, mensaje.data);
@@ -410,7 +408,7 @@ namespace Servicios.Servicio
             Dictionary<bool, string> Mensaje = new Dictionary<bool, string>();
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/ValidateDigitalPayment");
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/ValidateDigitalPayment");
                 var request = new RestRequest();
                 request.Method = Method.Post;
                 request.AddHeader("Accept", "application/json");
@@ -420,15 +418,15 @@ namespace Servicios.Servicio
                 request.AddJsonBody(Pago);
                 request.AddParameter("application/json", Pago, ParameterType.RequestBody);
 
-                var response = await options.ExecuteAsync(request);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiAVerificarPago" + response);
 
-                string Mensaj = response.Content;
-                global::Clases.Modulo.Log.Info("ApiAVerificarPago" + Mensaj);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiAVerificarPago" + contenido);
 
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Mensaj);
+                    Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(contenido);
                     // The comma is changed to a dot, so a culture that writes a decimal comma
                     // still gives an amount like "12.50", not "12,50".
                     global::Clases.Modulo.Monto = mensaje.data.amount.ToString().Replace(",", ".");
@@ -437,12 +435,12 @@ namespace Servicios.Servicio
                 }
                 else if (response.StatusCode == System.Net.HttpStatusCode.PreconditionFailed)
                 {
-                    Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(Mensaj);
+                    Afiliacion.root mensaje = System.Text.Json.JsonSerializer.Deserialize<Afiliacion.root>(contenido);
                     Mensaje.Add(false, mensaje.validation?.Count > 0 ? mensaje.validation[0].message : "No se pudo realizar la operación.");
                 }
                 else
                 {
-                    ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(Mensaj);
+                    ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(contenido);
                     Mensaje.Add(false, mensaje.message);
                 }
                 return Mensaje;
@@ -458,35 +456,35 @@ namespace Servicios.Servicio
         /// Key true means the report was generated; false with a message means no transactions for
         /// the day or a server error.
         /// </summary>
-        public async Task<Dictionary<bool, string>> ApiReporte(ModelSpdv Pago)
+        public async Task<Dictionary<bool, string>> ApiReporte(ModelSpdv ModelSpdv)
         {
             Dictionary<bool, string> Mensaje = new Dictionary<bool, string>();
             try
             {
-                var options = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/GenerateMerchantPaymentReport");
+                var client = new RestClient(global::Clases.Modulo.urlAfiliacion + "/Merchant/GenerateMerchantPaymentReport");
                 var request = new RestRequest();
                 request.Method = Method.Post;
                 request.AddHeader("Accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + global::Clases.Modulo.Token);
                 request.AddHeader("Locale", "es");
 
-                request.AddJsonBody(Pago);
-                request.AddParameter("application/json", Pago, ParameterType.RequestBody);
+                request.AddJsonBody(ModelSpdv);
+                request.AddParameter("application/json", ModelSpdv, ParameterType.RequestBody);
                 // Request fields are logged before sending so a failed report can be traced to its
                 // input.
-                global::Clases.Modulo.Log.Info("ApiReporte Response: CommercialIdentifier:" + Pago.CommercialIdentifier + "/AccountingCode:" + Pago.AccountingCode + "/DeviceIdentifier:" + Pago.DeviceIdentifier + "/MerchantBankCode:" + Pago.MerchantBankCode + "/Amount:" + Pago.Amount + "/Estacion:" + Pago.Estacion + "/Caja:" + Pago.Caja + "/StartDate:" + Pago.StartDate + "/EndDate:" + Pago.EndDate);
-                var response = await options.ExecuteAsync(request);
+                global::Clases.Modulo.Log.Info("ApiReporte Response: CommercialIdentifier:" + ModelSpdv.CommercialIdentifier + "/AccountingCode:" + ModelSpdv.AccountingCode + "/DeviceIdentifier:" + ModelSpdv.DeviceIdentifier + "/MerchantBankCode:" + ModelSpdv.MerchantBankCode + "/Amount:" + ModelSpdv.Amount + "/Estacion:" + ModelSpdv.Estacion + "/Caja:" + ModelSpdv.Caja + "/StartDate:" + ModelSpdv.StartDate + "/EndDate:" + ModelSpdv.EndDate);
+                var response = await client.ExecuteAsync(request);
                 global::Clases.Modulo.Log.Info("ApiReporte:ESTATUSCODE:" + response.StatusCode.ToString() + "/ERROR:" + response.ErrorMessage);
 
-                string Mensaj = response.Content;
-                global::Clases.Modulo.Log.Info("ApiReporte:" + Mensaj);
+                string contenido = response.Content;
+                global::Clases.Modulo.Log.Info("ApiReporte:" + contenido);
 
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    Data2 mensaje = System.Text.Json.JsonSerializer.Deserialize<Data2>(Mensaj);
+                    DataReporte mensaje = System.Text.Json.JsonSerializer.Deserialize<DataReporte>(contenido);
                     // The server's data flag is false when there are no transactions for the
                     // requested day.
-                    if (mensaje.data == true)
+                    if (mensaje.data)
                     {
                         Mensaje.Add(true, "OK");
                     }
@@ -497,7 +495,7 @@ namespace Servicios.Servicio
                 }
                 else
                 {
-                    ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(Mensaj);
+                    ModelMensaje mensaje = System.Text.Json.JsonSerializer.Deserialize<ModelMensaje>(contenido);
                     Mensaje.Add(false, mensaje.exception);
                 }
                 return Mensaje;

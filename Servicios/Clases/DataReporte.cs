@@ -1,11 +1,11 @@
 namespace Servicios.Clases
 {
     /// <summary>
-    /// Envelope pairing an enrolment with the provider's operation id and name.
+    /// Envelope whose data is a single yes/no flag from the provider.
     /// </summary>
-    public class data1
+    public class DataReporte
     {
-        public ModelAfiliacion ModelAfiliacion { get; set; }
+        public bool data { get; set; }
 
         public string OperationId { get; set; }
 

@@ -1,11 +1,11 @@
 namespace Servicios.Clases
 {
     /// <summary>
-    /// Envelope whose data is a single yes/no flag from the provider.
+    /// Envelope pairing an enrolment with the provider's operation id and name.
     /// </summary>
-    public class Data2
+    public class DataAfiliacion
     {
-        public bool data { get; set; }
+        public ModelAfiliacion ModelAfiliacion { get; set; }
 
         public string OperationId { get; set; }
 
