@@ -63,13 +63,13 @@ namespace frmInterfaz
                         MethodBase.GetCurrentMethod().Name));
                 }
 
-                txtMonto.Text = ModelSpdvL.Amount.ToString();
-                txtRif.Text = ModelSpdvL.RifCliente.ToString();
-                txtProceso.Text = ModelSpdvL.Proceso.ToString();
+                txtMonto.Text = ModelSpdvL.Amount;
+                txtRif.Text = ModelSpdvL.RifCliente;
+                txtProceso.Text = ModelSpdvL.Proceso;
 
                 // Verification mode shows the reference and date inputs and clears and locks the
                 // document field.
-                if (ModelSpdvL.Proceso.ToString()== "VERIFICACION")
+                if (ModelSpdvL.Proceso== "VERIFICACION")
                 {
                     txtReferencia.Visible = true;
                     lblReferencia.Visible = true;
@@ -182,7 +182,7 @@ namespace frmInterfaz
             try
 
             {
-                if (ModelSpdvL.Proceso.ToString()=="PAGO") 
+                if (ModelSpdvL.Proceso=="PAGO") 
                 {
                     if (txtRif.Text == "")
                     {
@@ -234,10 +234,10 @@ namespace frmInterfaz
                     return;
                 }
 
-                string ubicacionCaracter = txtTelefono.Text.Substring(0, 4);
+                string prefijo = txtTelefono.Text.Substring(0, 4);
 
-                if (ubicacionCaracter != "0412" && ubicacionCaracter != "0414" && ubicacionCaracter != "0416" &&
-                    ubicacionCaracter != "0424" && ubicacionCaracter != "0426")
+                if (prefijo != "0412" && prefijo != "0414" && prefijo != "0416" &&
+                    prefijo != "0424" && prefijo != "0426")
                 {
                     RadMessageBox.Show("No es un número celular acorder con el formato pedido.", "QUAROREN",
                         MessageBoxButtons.OK,
@@ -269,34 +269,34 @@ namespace frmInterfaz
 
                 var services = new Services(ModelSpdvL);
               
-                var modelito = new Pago();
+                var pago = new Pago();
 
-                if (ModelSpdvL.Proceso.ToString()=="PAGO")
+                if (ModelSpdvL.Proceso=="PAGO")
                 {
-                    modelito.CommercialIdentifier = ModelSpdvL.CommercialIdentifier;
-                    modelito.AccountingCode = ModelSpdvL.AccountingCode;
-                    modelito.DeviceIdentifier = ModelSpdvL.DeviceIdentifier;
-                    modelito.MerchantBankCode = "0115";
-                    modelito.BeneficiaryPhoneNumber =
+                    pago.CommercialIdentifier = ModelSpdvL.CommercialIdentifier;
+                    pago.AccountingCode = ModelSpdvL.AccountingCode;
+                    pago.DeviceIdentifier = ModelSpdvL.DeviceIdentifier;
+                    pago.MerchantBankCode = "0115";
+                    pago.BeneficiaryPhoneNumber =
                         "58" + txtTelefono.Text.Trim().Substring(1, txtTelefono.Text.Length - 1);
-                    modelito.BeneficiaryIdentification = txtRif.Text.Trim();
-                    modelito.BeneficiaryBankCode = cmbBanco.SelectedValue.ToString();             
-                    modelito.Amount = txtMonto.Text.Trim();
+                    pago.BeneficiaryIdentification = txtRif.Text.Trim();
+                    pago.BeneficiaryBankCode = cmbBanco.SelectedValue.ToString();             
+                    pago.Amount = txtMonto.Text.Trim();
 
-                    var validarService = await services.ApiAPagar(modelito);
+                    var resultado = await services.ApiAPagar(pago);
 
                     // The result dictionary is keyed by outcome. The true entry holds the text to
                     // record for the till, and the false entry holds the message to show the user.
-                    if (Convert.ToBoolean(validarService.ContainsKey(true)))
+                    if (resultado.ContainsKey(true))
                     {
-                        services.ArchivoTemporal(validarService[true]);
+                        services.ArchivoTemporal(resultado[true]);
                         RadMessageBox.Show("Pago realizado exitosamente.", "QUAROREN", MessageBoxButtons.OK,
                                                    RadMessageIcon.Exclamation);
                         txtRif.Focus();
                     }
                     else
                     {
-                        RadMessageBox.Show(validarService[false], "QUAROREN", MessageBoxButtons.OK,
+                        RadMessageBox.Show(resultado[false], "QUAROREN", MessageBoxButtons.OK,
                             RadMessageIcon.Exclamation);
                         // A rejected payment still writes an empty entry, so the till always
                         // receives a result file.
@@ -306,23 +306,23 @@ namespace frmInterfaz
                 }
                 else 
                 {
-                    modelito.CommercialIdentifier = ModelSpdvL.CommercialIdentifier;
-                    modelito.AccountingCode = ModelSpdvL.AccountingCode;
-                    modelito.DeviceIdentifier = ModelSpdvL.DeviceIdentifier;
-                    modelito.MerchantBankCode = "0115";
-                    modelito.BeneficiaryPhoneNumber =
+                    pago.CommercialIdentifier = ModelSpdvL.CommercialIdentifier;
+                    pago.AccountingCode = ModelSpdvL.AccountingCode;
+                    pago.DeviceIdentifier = ModelSpdvL.DeviceIdentifier;
+                    pago.MerchantBankCode = "0115";
+                    pago.BeneficiaryPhoneNumber =
                         "58" + txtTelefono.Text.Trim().Substring(1, txtTelefono.Text.Length - 1);
-                    modelito.Reference = txtReferencia.Text.Trim();
+                    pago.Reference = txtReferencia.Text.Trim();
                     // The date is sent as MM/dd/yyyy regardless of the short format the picker
                     // displays.
-                    modelito.OperationDate = fechaDoc.Value.ToString("MM/dd/yyyy");                   
+                    pago.OperationDate = fechaDoc.Value.ToString("MM/dd/yyyy");                   
                     // A verification sends no amount. The amount shown afterwards comes from
                     // Monto.
-                    modelito.Amount = null;
+                    pago.Amount = null;
 
-                    var validarService = await services.ApiAVerificarPago(modelito);
+                    var resultado = await services.ApiAVerificarPago(pago);
 
-                    if (Convert.ToBoolean(validarService.ContainsKey(true)))
+                    if (resultado.ContainsKey(true))
                     {
                         // Switches the decimal comma to a dot, e.g. "150,75" becomes "150.75".
                         txtMonto.Text = Monto.Replace(",", ".");
@@ -335,7 +335,7 @@ namespace frmInterfaz
                     }
                     else
                     {
-                        RadMessageBox.Show(validarService[false], "QUAROREN", MessageBoxButtons.OK,
+                        RadMessageBox.Show(resultado[false], "QUAROREN", MessageBoxButtons.OK,
                             RadMessageIcon.Exclamation);
                         services.ArchivoTemporal("");
                     }                   
@@ -381,8 +381,8 @@ namespace frmInterfaz
 
         private void txtRif_KeyPress(object sender, KeyPressEventArgs e)
         {          
-            // Enter (13) moves focus to the next field in entry order.
-            if (e.KeyChar==13) 
+            // Enter moves focus to the next field in entry order.
+            if (e.KeyChar == (char)Keys.Enter) 
             {
                 txtTelefono.Focus();
             }
@@ -393,7 +393,7 @@ namespace frmInterfaz
         {
             // Only PAGO validates the document, since VERIFICACION leaves the field empty and
             // disabled.
-            if (ModelSpdvL.Proceso.ToString() == "PAGO")
+            if (ModelSpdvL.Proceso == "PAGO")
             {
                 if (txtRif.Text == "")
                 {
@@ -428,7 +428,7 @@ namespace frmInterfaz
 
         private void txtTelefono_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cmbBanco.Focus();
             }
@@ -436,7 +436,7 @@ namespace frmInterfaz
 
         private void txtRif_TextChanged(object sender, EventArgs e)
         {
-            if (ModelSpdvL.Proceso.ToString()== "PAGO")
+            if (ModelSpdvL.Proceso== "PAGO")
             {
                 // Assigning Text resets the caret, so it is moved back to the end to keep typing
                 // in place.
