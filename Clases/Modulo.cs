@@ -74,22 +74,21 @@ namespace Clases
         }
 
         public static string MacAdress() {
-            string strArreglo = "";
+            string direccionMac = "";
             // Takes the first Ethernet adapter in enumeration order, whatever its status. With
             // none, an empty string is returned.
             var network = (from x in NetworkInterface.GetAllNetworkInterfaces() where x.NetworkInterfaceType == NetworkInterfaceType.Ethernet select x).FirstOrDefault();
             if (network != null)
             {
-                var properties = network.GetIPProperties();
                 // Hex digits with no separators, for example 001A2B3C4D5E.
-                strArreglo = network.GetPhysicalAddress().ToString();
+                direccionMac = network.GetPhysicalAddress().ToString();
             }
-            return strArreglo;
+            return direccionMac;
         }
 
         public static string NombreEquipo()
         {
-            return System.Environment.MachineName; ;
+            return System.Environment.MachineName;
         }
 
         //FUNCION PARA ESTABLECER EL PROCESO EN EL QUE SE ENVIA AL API

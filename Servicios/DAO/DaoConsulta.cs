@@ -19,10 +19,10 @@ namespace Servicios.DAO
             {
                 // Reads every saved bank with no filter or order, so rows come back in whatever
                 // order SQLite returns them.
-                string sqlQuery = string.Format(@"SELECT Id,
+                string sqlQuery = @"SELECT Id,
                                                     Nombre,
                                                     Codigo
-                                             FROM   Banco ");
+                                             FROM   Banco ";
 
                 using SQLiteConnection conexion = global::Clases.Modulo.SetConnection();
                 using SQLiteCommand command = new SQLiteCommand
@@ -59,7 +59,7 @@ namespace Servicios.DAO
         {
             try
             {
-                string sqlQuery = string.Format(@"SELECT Id,
+                string sqlQuery = @"SELECT Id,
                                                     CommercialIdentifier,
                                                     AccountingCode,
                                                     DeviceIdentifier,
@@ -67,7 +67,7 @@ namespace Servicios.DAO
                                                     DeviceType,
                                                     Latitude,
                                                     Longitude                                   
-                                             FROM   Afiliacion ORDER BY Id DESC LIMIT 1 ");
+                                             FROM   Afiliacion ORDER BY Id DESC LIMIT 1 ";
 
                 using SQLiteConnection conexion = global::Clases.Modulo.SetConnection();
                 using SQLiteCommand command = new SQLiteCommand

@@ -52,7 +52,7 @@ namespace Servicios.DAO
             {
 
                 using SQLiteConnection conexion = Modulo.SetConnection();
-                using var command = new SQLiteCommand(string.Format(@"DELETE FROM Banco"), conexion);
+                using var command = new SQLiteCommand(@"DELETE FROM Banco", conexion);
                 command.CommandType = CommandType.Text;
                 command.ExecuteNonQuery();
             }
@@ -96,7 +96,7 @@ namespace Servicios.DAO
                 command.Parameters.AddWithValue("@Longitude", 0);
 
                 command.CommandType = CommandType.Text;
-                return Convert.ToInt32(command.ExecuteNonQuery());
+                return command.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
